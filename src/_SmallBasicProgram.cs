@@ -21,7 +21,7 @@ internal sealed class _SmallBasicProgram
 		ydaparedei = 225;
 		wdaparedei = 300;
 		hdaparedei = 150;
-		// No drawing happens before the first key press; the window stays empty until then.
+		desenhandointerface();
 		TextWindow.PauseIfVisible();
 		SmallBasicApplication.EndProgram();
 	}
