@@ -16,7 +16,7 @@ internal sealed class _SmallBasicProgram
 		GraphicsWindow.Height = 600;
 		GraphicsWindow.Width = 1200;
 		GraphicsWindow.CanResize = "False";
-		GraphicsWindow.KeyDown += new SmallBasicCallback(verificaçãodetecla);
+		GraphicsWindow.KeyDown += verificaçãodetecla;
 		xdaparedei = 450;
 		ydaparedei = 225;
 		wdaparedei = 300;
